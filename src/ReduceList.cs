@@ -17,7 +17,6 @@ namespace MyCollectionLibrary
             // found marks indices already placed in a group, so each pair lands in exactly one
             // group.
             bool[] found = new bool[list.Count];
-            int count = list.Count;
             List<KeyValuePair<K, R>> result = new List<KeyValuePair<K, R>>();
             // counts stays parallel to result: entry n is the size of group n.
             counts = new List<int>();
@@ -61,7 +60,6 @@ namespace MyCollectionLibrary
         public static List<KeyValuePair<K, List<V>>> Reduce<K, V>(List<KeyValuePair<K, V>> list)
         {
             bool[] found = new bool[list.Count];
-            int count = list.Count;
             List<KeyValuePair<K, List<V>>> result = new List<KeyValuePair<K, List<V>>>();
             for (int i = 0; i < list.Count; i++)
             {
